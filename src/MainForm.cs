@@ -774,9 +774,7 @@ namespace Evvetix.App.Archtml
 
 			// 文字列"REG_DEFAULTICON"エントリ作成
 			RegistryKey retKey2 = retKey0.CreateSubKey(MainForm.REG_DEFAULTICON);
-			// This test reads retKey1, which was already checked non-null above, so retKey2 is not
-			// what is tested here.
-			if (retKey1 == null)
+			if (retKey2 == null)
 			{
 				MessageBox.Show(LocalData.ErrRegDefalutIcon, MainForm.MSG_TITLE);
 				return;
