@@ -40,6 +40,8 @@ namespace Evvetix.App.Archtml
         private const string SEARCH_HTML_EXTENSION1 = "*.htm*";
         private const string SEARCH_HTML_EXTENSION2 = "*.shtm*";
         private const string SEARCH_HTML_EXTENSION3 = "*.mht";
+        // 起動してよいHTMLファイルの拡張子
+        private const string OPEN_HTML_EXTENSIONS = ".HTM;.HTML;.SHTM;.SHTML;.MHT";
         private const string HTML_BASE_HEAD = "<head><style type=\"text/css\"><!-- p { background-color: #708090; border-width: 4px; border-style: solid; border-color: #6A5ACD; padding: 4px;} a {font-family: sans-serif; font-size: medium; font-weight: bold; color: #fff5ee; text-decoration: none;} --></style><title>%head%</title></head>" + "\r\n";
         private const string HTML_BASE_HEAD_LABEL = "%head%";
         private const string HTML_BASE_BODY = "<body><p>%body%</p></body>";
@@ -176,7 +178,11 @@ namespace Evvetix.App.Archtml
             }
 
             // ファイル開く時のHTML　ファイル名のxmlを作る
-            CreateOpenHtmlXml(targetFolder, openHtmlName);
+            if (CreateOpenHtmlXml(targetFolder, openHtmlName) == null)
+            {
+                errorMsg = LocalData.ErrCompMakeArcHTML;
+                goto END;
+            }
 
             // 圧縮化する処理
             if (!MakeArcHTML(sevenName, targetFolder, outputFileName))
@@ -314,6 +320,7 @@ namespace Evvetix.App.Archtml
                 }
                 catch
                 {
+                    tempFolderName = null;
                     break;
                 }
             }
@@ -342,8 +349,10 @@ namespace Evvetix.App.Archtml
                 ProcessStartInfo psi = new ProcessStartInfo(spArgs, "x \"" + archtmlFileName + "\" -o\"" + tempFolderName + "\"");
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
                 Process spProcess = Process.Start(psi);
-                // Success here means the process started and exited; its exit code is not read.
+                // Success here means the process exited with 0, 7-Zip's code for no error.
                 spProcess.WaitForExit();
+                isError = (spProcess.ExitCode != 0);
+                spProcess.Close();
             }
             catch
             {
@@ -411,7 +420,9 @@ namespace Evvetix.App.Archtml
 
                 }
             OPENHTML:
-                if (selectOpenHTML != null)
+                // Only a file with an HTML extension is started, so a name from the archive
+                // cannot start a program. Nothing to start is an error.
+                if (selectOpenHTML != null && Array.IndexOf(OPEN_HTML_EXTENSIONS.Split(';'), Path.GetExtension(selectOpenHTML).ToUpper()) >= 0)
                 {
                     // Starting a document goes through the shell file association. Start returns
                     // null when an already running process takes the file, and then there is no
@@ -420,10 +431,15 @@ namespace Evvetix.App.Archtml
                     if (p != null)
                     {
                         p.WaitForExit();
+                        p.Close();
                         // Cleanup waits until the viewer closes, because the extracted files must
                         // stay in place until then.
                         DeleteCheck();
                     }
+                }
+                else
+                {
+                    isError = true;
                 }
             }
             catch
@@ -509,6 +525,8 @@ namespace Evvetix.App.Archtml
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
                 Process spProcess = Process.Start(psi);
                 spProcess.WaitForExit();
+                isError = (spProcess.ExitCode != 0);
+                spProcess.Close();
             }
             catch
             {

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -71,6 +72,21 @@ namespace Evvetix.App.Archtml.Tests
             string extracted = Directory.GetDirectories(TempRoot).Except(before).Single();
             Assert.True(File.Exists(Path.Combine(extracted, "index.html")));
             Assert.True(File.Exists(Path.Combine(extracted, "sub", "data.txt")));
+        }
+
+        [Fact]
+        public void OpenArcHTML_starts_no_program_that_the_marker_names()
+        {
+            string folder = TestHelper.MakeFolder("site");
+            string script = Path.Combine(folder, "run.sh");
+            File.WriteAllText(script, "#!/bin/sh\ntouch \"" + script + ".ran\"\n");
+            using (Process chmod = Process.Start("chmod", "+x \"" + script + "\""))
+            {
+                chmod.WaitForExit();
+            }
+
+            Assert.Equal("HTMLファイルの起動に失敗した", this.work.OpenArcHTML(this.Pack(folder, "run.sh")));
+            Assert.False(File.Exists(script + ".ran"));
         }
 
         [Fact]
