@@ -342,11 +342,14 @@ namespace Evvetix.App.Archtml
 			// オリジナルコマンドパラメータ取得
 			string param = Environment.CommandLine;
 
-			// ダブルクオート２つ目の存在確認
-			int ck = param.IndexOf("\"", 1);
-			// Environment.CommandLine begins with the quoted executable path, so the text after
-			// its closing quote is the argument. If the executable path is unquoted, IndexOf
-			// returns -1 and ck + 1 is 0, so the whole command line is kept.
+			// ダブルクオート２つ目の存在確認（引用符の無い実行ファイル名は最初の空白まで）
+			int ck = param.StartsWith("\"") ? param.IndexOf("\"", 1) : param.IndexOf(" ");
+			// Environment.CommandLine begins with the executable path, quoted or not, so the text
+			// after it is the argument. With nothing after it, the argument is empty.
+			if (ck < 0)
+			{
+				ck = param.Length - 1;
+			}
 			param = param.Substring(ck + 1, param.Length - (ck + 1));
 
 			// 前後の空白を取る
@@ -732,6 +735,7 @@ namespace Evvetix.App.Archtml
 			if (retKey0 != null)
 			{
 				this.checkBoxSetup1.Checked = true;
+				retKey0.Close();
 			}
 			else
 			{
@@ -748,8 +752,15 @@ namespace Evvetix.App.Archtml
 		{
 			string myAppName = Application.ProductName;
 
-			// ".archtml"エントリ作成
-			RegistryKey retKey0 = Registry.ClassesRoot.CreateSubKey(MainForm.ARCHTML_EXTENSION);
+			// ".archtml"エントリ作成（書き込む権限が無い場合も失敗とする）
+			RegistryKey retKey0 = null;
+			try
+			{
+				retKey0 = Registry.ClassesRoot.CreateSubKey(MainForm.ARCHTML_EXTENSION);
+			}
+			catch
+			{
+			}
 			if (retKey0 == null)
 			{
 				MessageBox.Show(LocalData.ErrRegExtension, MainForm.MSG_TITLE);
