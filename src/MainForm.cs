@@ -119,10 +119,10 @@ namespace Evvetix.App.Archtml
 			string param = GetFolderOrFileParam();
 			// param is never null here: GetFolderOrFileParam returns at least an empty string, so
 			// this branch always runs. The mode is OPEN only when CheckTargetFolderOrFile returns
-			// 2, and COMP for every other result, including a plain start with no argument.
+			// File, and COMP for every other result, including a plain start with no argument.
 			if (param != null)
 			{
-				if (this.arcHTMLWork.CheckTargetFolderOrFile(param) == 2)
+				if (this.arcHTMLWork.CheckTargetFolderOrFile(param) == (int)ArcHTMLWork.FolderOrFile.File)
 				{
 					// In OPEN mode the form is only a launcher. It opens the archive in Load, and
 					// Application_Idle then closes the form at the first idle moment.
