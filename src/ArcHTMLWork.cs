@@ -225,10 +225,10 @@ namespace Evvetix.App.Archtml
                 File.SetAttributes(files[i], FileAttributes.Normal);
             }
             //サブフォルダのファイルも処理
-            string[] sfiles = Directory.GetDirectories(targetFolder);
-            for (int i = 0; i <= sfiles.Length - 1; i++)
+            string[] subFolders = Directory.GetDirectories(targetFolder);
+            for (int i = 0; i <= subFolders.Length - 1; i++)
             {
-                this.FolderSetAttributes(sfiles[i]);
+                this.FolderSetAttributes(subFolders[i]);
             }
             return;
         }
