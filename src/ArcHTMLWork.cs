@@ -343,10 +343,9 @@ namespace Evvetix.App.Archtml
             }
             try
             {
-                string spArgs = sevenName;
                 // "x" keeps the stored folder structure. The path follows -o with no space, as
                 // 7-Zip requires.
-                ProcessStartInfo psi = new ProcessStartInfo(spArgs, "x \"" + archtmlFileName + "\" -o\"" + tempFolderName + "\"");
+                ProcessStartInfo psi = new ProcessStartInfo(sevenName, "x \"" + archtmlFileName + "\" -o\"" + tempFolderName + "\"");
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
                 Process spProcess = Process.Start(psi);
                 // Success here means the process exited with 0, 7-Zip's code for no error.
@@ -516,12 +515,11 @@ namespace Evvetix.App.Archtml
                 {
                     File.Delete(outputFileName);
                 }
-                string spArgs = sevenName;
 
                 // "\*" packs the folder's contents, so entries land at the archive root rather
                 // than under the folder name. OpenHTML relies on this when it looks directly in
                 // the temp folder.
-                ProcessStartInfo psi = new ProcessStartInfo(spArgs, "a -t7z \"" + outputFileName + "\" \"" + targetFolderName + "\\*\"");
+                ProcessStartInfo psi = new ProcessStartInfo(sevenName, "a -t7z \"" + outputFileName + "\" \"" + targetFolderName + "\\*\"");
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
                 Process spProcess = Process.Start(psi);
                 spProcess.WaitForExit();
