@@ -924,18 +924,18 @@ namespace Evvetix.App.Archtml
 		/// </summary>
 		private void CheckDesktopShortcut()
 		{
-			string sendToFile;
+			string desktopFile;
 
 			// ファイル名を指定
-			sendToFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+			desktopFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 			// The Desktop check uses the same file name as the Send To shortcut, only in another
 			// special folder.
-			sendToFile += @"\ArcHTML.lnk";
+			desktopFile += @"\ArcHTML.lnk";
 
 			try
 			{
 				// ファイルの存在チェック
-				if (File.Exists(sendToFile))
+				if (File.Exists(desktopFile))
 				{
 					this.checkBoxSetup3.Checked = true;
 				}
@@ -964,9 +964,9 @@ namespace Evvetix.App.Archtml
 			IWshRuntimeLibrary.WshShortcut sc;
 
 			wsobj = new IWshRuntimeLibrary.WshShellClass();
-			string sendToFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-			sendToFile += @"\ArcHTML.lnk";
-			sc = (IWshRuntimeLibrary.WshShortcut)wsobj.CreateShortcut(sendToFile);
+			string desktopFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+			desktopFile += @"\ArcHTML.lnk";
+			sc = (IWshRuntimeLibrary.WshShortcut)wsobj.CreateShortcut(desktopFile);
 
 			// リンク先のファイル名
 			sc.TargetPath = "\"" + targetPath + "\"";
@@ -994,17 +994,17 @@ namespace Evvetix.App.Archtml
 		/// </summary>
 		private void DeleteDesktopShortCut()
 		{
-			string sendToFile;
+			string desktopFile;
 
 			// ファイル名を指定
-			sendToFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-			sendToFile += @"\ArcHTML.lnk";
+			desktopFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+			desktopFile += @"\ArcHTML.lnk";
 
 			try
 			{
 				// As with Send To, a failed delete is ignored silently, so the confirmation
 				// message in Setting still appears.
-				File.Delete(sendToFile);
+				File.Delete(desktopFile);
 			}
 			catch
 			{
